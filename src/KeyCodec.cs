@@ -1,11 +1,14 @@
 using System;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
 
 /// <summary>
 /// Holds the constants used to build and check keys.
 /// </summary>
 internal static class KeyCodec
 {
-   private const String Separator = "-";
+   internal const String Separator = "-";
 
    // ReSharper disable once StringLiteralTypo
    private const String KeySalt = "<KEY_SALT>";
@@ -13,7 +16,7 @@ internal static class KeyCodec
    /// <summary>
    /// Readonly array reference, but its elements can still be changed.
    /// </summary>
-   internal static readonly Int32[] CheckWeights;
+   internal static readonly Int32[] CheckWeights = { 7, 3, 1 };
 
    /// <summary>
    /// Upper Case HexCharacters
@@ -26,4 +29,25 @@ internal static class KeyCodec
    /// A-Z 0-9
    /// </summary>
    internal const String KeyAlphabet = "0123456789ABCDEFGHIJKLMNOPRSTQUVWXYZ";
+
+   /// <summary>
+   /// The check character over the given key characters, each weighted by CheckWeights in turn.
+   /// </summary>
+   internal static Char GetCheckChar(String text)
+   {
+      Int32 sum = text.Select((c, i) => KeyAlphabet.IndexOf(c) * CheckWeights[i % CheckWeights.Length]).Sum();
+      return KeyAlphabet[sum % KeyAlphabet.Length];
+   }
+
+   /// <summary>
+   /// The signature of a key: the first 4 bytes of the salted SHA-256 of its groups and the product code.
+   /// </summary>
+   internal static String GetSignature(String customerId, String serialNumber, String code)
+   {
+      String text = String.Join(Separator, customerId, serialNumber, code, LicenseValidator.ProductCode) + KeySalt;
+      using (SHA256 sha = SHA256.Create())
+      {
+         return String.Concat(sha.ComputeHash(Encoding.UTF8.GetBytes(text)).Take(4).Select(b => $"{HexDigits[b >> 4]}{HexDigits[b & 15]}"));
+      }
+   }
 }

@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Specialized;
+using System.Net;
+using System.Text;
 using JetBrains.Annotations;
+using LicenceManager;
 using Shared.Lizenz;
 
 /// <summary>
@@ -71,4 +75,40 @@ internal sealed class LicenseClient
    /// Public get with a private set, so only this class can change the online state.
    /// </summary>
    public Boolean IsOnline { get; private set; }
+
+   static LicenseClient()
+   {
+      Instance = new LicenseClient
+      {
+         Mode = LiMaType.Local,
+         ClientName = Environment.UserName,
+         MachineId = Environment.MachineName,
+         LocalPath = LicenseValidator.LicenseFilePath
+      };
+   }
+
+   /// <summary>
+   /// Logs in at the LiMa licence server, whose reply holds the session id and the token on two
+   /// lines; a failed login throws a LicenseException.
+   /// </summary>
+   public void Connect(String serverAddress)
+   {
+      Mode = LiMaType.Server;
+      ServerAddress = serverAddress;
+      try
+      {
+         using (WebClient client = new WebClient())
+         {
+            NameValueCollection form = new NameValueCollection { { "application", ApplicationKey }, { "client", ClientName }, { "machine", MachineId } };
+            String[] lines = Encoding.UTF8.GetString(client.UploadValues(serverAddress, form)).Split('\n');
+            SessionId = lines[0].Trim();
+            Token = lines[1].Trim();
+            IsOnline = true;
+         }
+      }
+      catch (WebException exception)
+      {
+         throw new LicenseException(exception.Message, LicenseRes.ActivationFailedText);
+      }
+   }
 }

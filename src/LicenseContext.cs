@@ -9,7 +9,7 @@ internal sealed class LicenseContext
 
    private String filePath;
 
-   private d state;
+   private LicenseData state;
 
    private Int32 daysRemaining;
 
@@ -17,10 +17,21 @@ internal sealed class LicenseContext
 
    public String FilePath { get; private set; }
 
-   public d State { get; private set; }
+   public LicenseData State { get; private set; }
 
    /// <summary>
    /// Remaining days as an Int32; nothing shown here stops it from being zero or negative.
    /// </summary>
    public Int32 DaysRemaining { get; private set; }
+
+   static LicenseContext()
+   {
+      LicenseKey key = LicenseValidator.CurrentLicense.Key;
+      Current = new LicenseContext
+      {
+         FilePath = LicenseValidator.LicenseFilePath,
+         State = LicenseValidator.CurrentLicense,
+         DaysRemaining = key == null ? 0 : new TimeSpan(key.ExpiryTicks - LicenseValidator.Timestamp).Days
+      };
+   }
 }

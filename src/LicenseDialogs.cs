@@ -1,5 +1,7 @@
 using System;
 using System.Windows.Forms;
+using LicenceManager;
+using Shared.Lizenz;
 
 /// <summary>
 /// Holds the German texts and caption used when asking the user for a valid licence.
@@ -16,7 +18,28 @@ internal static class LicenseDialogs
    /// <summary>
    /// Get-only, so callers can read the licence state here but cannot change it.
    /// </summary>
-   internal static Boolean IsLicensed { get; }
+   internal static Boolean IsLicensed => LicenseValidator.CurrentLicense.Key != null && !LicenseValidator.CurrentLicense.Key.IsExpiring;
 
-   private static String DialogCaption { get; }
+   private static String DialogCaption { get; } = LicenseRes.ProductNameText;
+
+   /// <summary>
+   /// Asks for a licence until one is valid; returns false when the user declines.
+   /// </summary>
+   internal static Boolean RequestLicense()
+   {
+      while (!IsLicensed)
+      {
+         if (MessageBox.Show(LicenseMissingMessage, DialogCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
+         {
+            return false;
+         }
+
+         using (LicenseWindow window = new LicenseWindow(LicenseValidator.CurrentLicense))
+         {
+            window.ShowDialog();
+         }
+      }
+
+      return true;
+   }
 }

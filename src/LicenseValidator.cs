@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using JetBrains.Annotations;
 
@@ -32,4 +33,31 @@ internal static class LicenseValidator
 
    [NotNull]
    internal static String LicenseFilePath { get; }
+
+   /// <summary>
+   /// Reads the licence file (name, company, e-mail and key, one a line) when it exists; a key
+   /// that does not parse leaves the licence without a key.
+   /// </summary>
+   static LicenseValidator()
+   {
+      ProductCode = Application.ProductName;
+      Timestamp = DateTime.Now.Ticks;
+      LicenseFilePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), ProductCode, "Lizenz.lic");
+      CurrentLicense = new LicenseData();
+      if (File.Exists(LicenseFilePath))
+      {
+         String[] lines = File.ReadAllLines(LicenseFilePath);
+         CurrentLicense.CustomerName = lines[0];
+         CurrentLicense.CompanyName = lines[1];
+         CurrentLicense.Email = lines[2];
+         try
+         {
+            CurrentLicense.Key = LicenseKey.Parse(lines[3]);
+         }
+         catch (LicenseException)
+         {
+            CurrentLicense.Key = null;
+         }
+      }
+   }
 }

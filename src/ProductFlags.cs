@@ -21,4 +21,19 @@ internal static class ProductFlags
    public static Boolean IsExpired { get; }
 
    public static Boolean IsLocked { get; }
+
+   /// <summary>
+   /// Reads the flags from the current licence's key: its flag character picks the entry.
+   /// </summary>
+   static ProductFlags()
+   {
+      entries = new Dictionary<Char, a> { { 'T', a.Trial }, { 'F', a.Full } };
+      LicenseKey key = LicenseValidator.CurrentLicense.Key;
+      a kind = a.Trial;
+      Boolean known = key != null && entries.TryGetValue(key.FlagChar, out kind);
+      IsExpired = key != null && key.IsExpiring;
+      IsTrialActive = known && !IsExpired && kind == a.Trial;
+      IsFullVersion = known && !IsExpired && kind == a.Full;
+      IsLocked = !IsTrialActive && !IsFullVersion;
+   }
 }

@@ -22,13 +22,22 @@ namespace LicenceManager {
         
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
         internal static global::System.Resources.ResourceManager ResourceManager {
-            get;
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    resourceMan = new global::System.Resources.ResourceManager("LicenceManager.LicenseRes", typeof(LicenseRes).Assembly);
+                }
+                return resourceMan;
+            }
         }
         
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
         internal static global::System.Globalization.CultureInfo Culture {
-            get;
-            set;
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
         }
         
         /// <summary>
@@ -36,35 +45,51 @@ namespace LicenceManager {
         /// entry returns null.
         /// </summary>
         internal static string InvalidLicenseMessage {
-            get;
+            get {
+                return ResourceManager.GetString("InvalidLicenseMessage", resourceCulture);
+            }
         }
         
         internal static string InvalidKeyTitle {
-            get;
+            get {
+                return ResourceManager.GetString("InvalidKeyTitle", resourceCulture);
+            }
         }
         
         internal static string LicenseRequiredText {
-            get;
+            get {
+                return ResourceManager.GetString("LicenseRequiredText", resourceCulture);
+            }
         }
         
         internal static string ActivationFailedText {
-            get;
+            get {
+                return ResourceManager.GetString("ActivationFailedText", resourceCulture);
+            }
         }
         
         internal static string TrialExpiredText {
-            get;
+            get {
+                return ResourceManager.GetString("TrialExpiredText", resourceCulture);
+            }
         }
         
         internal static string ProductNameText {
-            get;
+            get {
+                return ResourceManager.GetString("ProductNameText", resourceCulture);
+            }
         }
         
         internal static string ContactSupportText {
-            get;
+            get {
+                return ResourceManager.GetString("ContactSupportText", resourceCulture);
+            }
         }
         
         internal static string ConfirmPromptText {
-            get;
+            get {
+                return ResourceManager.GetString("ConfirmPromptText", resourceCulture);
+            }
         }
     }
 }

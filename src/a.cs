@@ -1,0 +1,8 @@
+/// <summary>
+/// The kind of licence that a key's flag character stands for.
+/// </summary>
+internal enum a
+{
+   Trial,
+   Full
+}
