@@ -56,7 +56,7 @@ internal sealed class LicenseKey
    /// </summary>
    internal static LicenseKey Parse(String text)
    {
-      String[] groups = (text ?? String.Empty).Trim().ToUpperInvariant().Split(new[] { KeyCodec.Separator }, StringSplitOptions.None);
+      String[] groups = text.Trim().ToUpperInvariant().Split(new[] { KeyCodec.Separator }, StringSplitOptions.None);
       if (groups.Length != 4 || groups[2].Length != 9 || (groups[0] + groups[1] + groups[2]).Any(c => KeyCodec.KeyAlphabet.IndexOf(c) < 0))
       {
          throw Invalid("Wrong key form.");
