@@ -12,7 +12,7 @@ internal static class ProductFlags
    /// <summary>
    /// Keyed by a single character, so each character maps to at most one entry.
    /// </summary>
-   private static readonly Dictionary<Char, a> entries;
+   private static readonly Dictionary<Char, LicenseKind> entries;
 
    public static Boolean IsTrialActive { get; }
 
@@ -27,13 +27,13 @@ internal static class ProductFlags
    /// </summary>
    static ProductFlags()
    {
-      entries = new Dictionary<Char, a> { { 'T', a.Trial }, { 'F', a.Full } };
+      entries = new Dictionary<Char, LicenseKind> { { 'T', LicenseKind.Trial }, { 'F', LicenseKind.Full } };
       LicenseKey key = LicenseValidator.CurrentLicense.Key;
-      a kind = a.Trial;
+      LicenseKind kind = LicenseKind.Trial;
       Boolean known = key != null && entries.TryGetValue(key.FlagChar, out kind);
       IsExpired = key != null && key.IsExpiring;
-      IsTrialActive = known && !IsExpired && kind == a.Trial;
-      IsFullVersion = known && !IsExpired && kind == a.Full;
+      IsTrialActive = known && !IsExpired && kind == LicenseKind.Trial;
+      IsFullVersion = known && !IsExpired && kind == LicenseKind.Full;
       IsLocked = !IsTrialActive && !IsFullVersion;
    }
 }

@@ -1,7 +1,7 @@
 /// <summary>
 /// The kind of licence that a key's flag character stands for.
 /// </summary>
-internal enum a
+internal enum LicenseKind
 {
    Trial,
    Full
